@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component; attaching it to an object changes nothing at runtime.
+/// </summary>
+public class FollowPlayer : MonoBehaviour
+{
+}
