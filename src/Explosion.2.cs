@@ -1,8 +1,7 @@
 using UnityEngine;
 using System.Collections;
 
-[System.Serializable]
-public class Explosion: MonoBehaviour {
+public partial class Explosion: MonoBehaviour {
 	/// <summary>
 	/// Seconds before this object removes itself. It can be set per instance.
 	/// </summary>

@@ -6,7 +6,7 @@ using System.Collections;
 /// after 3 seconds.
 /// </summary>
 [System.Serializable]
-public class Explosion : MonoBehaviour
+public partial class Explosion : MonoBehaviour
 {
     [System.NonSerialized]
     public static float growthSpeed = 0.1f;

@@ -3,6 +3,6 @@ using UnityEngine;
 /// <summary>
 /// Empty component; attaching it to an object changes nothing at runtime.
 /// </summary>
-public class FollowPlayer : MonoBehaviour
+public partial class FollowPlayer : MonoBehaviour
 {
 }
