@@ -1,0 +1,30 @@
+using UnityEngine;
+using Xunit;
+
+public class CameraTest : Game
+{
+    [Fact]
+    public void CameraFollowsLiquidZeroThenTheCompanionAfterASwitch()
+    {
+        Engine.sceneLoader = scene =>
+        {
+            Scenes.Load(scene);
+            var companion = Scenes.Body("Companion", "Companion", new Vector3(30, 5, 0));
+            companion.AddComponent<Rigidbody2D>();
+            companion.AddComponent<BoxCollider2D>();
+            companion.AddComponent<AudioSource>();
+            companion.AddComponent<Companion>();
+        };
+        Play("W5L1");
+        Engine.Step(30);
+        var camera = Find("Main Camera").transform.position;
+        var liquid = Find("Liquid 0").transform.position;
+        Assert.Equal(liquid.x, camera.x, 1);
+        Assert.Equal(liquid.y, camera.y, 1);
+        Assert.Equal(-10, camera.z);
+
+        Tap(KeyCode.E);
+        Engine.Step(30);
+        Assert.Equal(30, Find("Main Camera").transform.position.x, 1);
+    }
+}
