@@ -410,17 +410,17 @@ public class UniversalControls : MonoBehaviour {
 				liquid7.GetComponent<PlayerLiquidControl> ().goLeft = true;
 				liquid8.GetComponent<PlayerLiquidControl> ().goLeft = true;
 
-				// Each piece also gets a single AddForce of startForce along x when the press
+				// Each piece also gets a single leftward AddForce of startForce when the press
 				// begins, on top of the held goLeft flag.
-				liquid0.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (startForce, 0));
-				liquid1.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (startForce, 0));
-				liquid2.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (startForce, 0));
-				liquid3.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (startForce, 0));
-				liquid4.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (startForce, 0));
-				liquid5.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (startForce, 0));
-				liquid6.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (startForce, 0));
-				liquid7.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (startForce, 0));
-				liquid8.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (startForce, 0));
+				liquid0.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-startForce, 0));
+				liquid1.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-startForce, 0));
+				liquid2.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-startForce, 0));
+				liquid3.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-startForce, 0));
+				liquid4.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-startForce, 0));
+				liquid5.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-startForce, 0));
+				liquid6.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-startForce, 0));
+				liquid7.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-startForce, 0));
+				liquid8.GetComponent<Rigidbody2D> ().AddForce (new Vector2 (-startForce, 0));
 				
 			} 
 			else {

@@ -5,13 +5,16 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Each test starts from an empty engine and plays the scenes as the example lays them out.
-public abstract class Game
+public abstract class Game : System.IDisposable
 {
     protected Game()
     {
         Engine.Reset();
         Engine.sceneLoader = Scenes.Load;
     }
+
+    // What the scripts threw, the engine logged and went on from: no test expects any.
+    public void Dispose() => Assert.Empty(Engine.exceptions);
 
     // Loads the scene and runs its first frame, so that its scripts have started.
     protected static void Play(string scene)
@@ -21,6 +24,11 @@ public abstract class Game
     }
 
     protected static GameObject Find(string name) => GameObject.Find(name);
+
+    protected static GameObject Add(string name, string tag = "Untagged", float x = 3, float y = 3) =>
+        Scenes.Body(name, tag, new Vector3(x, y, 0));
+
+    protected static Vector2 Velocity(string name) => Get<Rigidbody2D>(name).velocity;
 
     protected static T Get<T>(string name) => GameObject.Find(name).GetComponent<T>();
 

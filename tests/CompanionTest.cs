@@ -1,0 +1,65 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityStandardAssets.ImageEffects;
+using Xunit;
+
+public class CompanionTest : Game
+{
+    static Companion Companion => Get<Companion>("Companion");
+
+    void Level(string scene)
+    {
+        Engine.sceneLoader = name =>
+        {
+            Scenes.Load(name);
+            var companion = Scenes.Body("Companion", "Companion", new Vector3(4, 1, 0));
+            companion.AddComponent<Rigidbody2D>();
+            companion.AddComponent<BoxCollider2D>();
+            companion.AddComponent<AudioSource>();
+            companion.AddComponent<Companion>();
+            Scenes.Body("Steam Ring", "Untagged", Vector3.zero);
+        };
+        Play(scene);
+    }
+
+    [Fact]
+    public void PickedUpDrivenAndCountingDownOnItsOwn()
+    {
+        Level("W5L1");
+        Find("Companion").SendMessage("OnCollisionEnter2D", new Collision2D(Find("Liquid 0")));
+        Assert.Same(Find("Liquid 0").transform, Find("Companion").transform.parent);
+        Engine.Step();
+        Assert.False(Get<AudioSource>("Companion").isPlaying);
+
+        Tap(KeyCode.E);
+        Assert.Null(Find("Companion").transform.parent);
+        Assert.True(Get<BoxCollider2D>("Companion").enabled);
+        Assert.True(Get<Grayscale>("Main Camera").enabled);
+        Assert.True(Get<AudioSource>("Companion").isPlaying);
+        var x = Find("Companion").transform.position.x;
+        Input.Press(KeyCode.RightArrow);
+        Engine.Step(10);
+        Assert.True(Find("Companion").transform.position.x > x);
+        Assert.False(Get<PlayerLiquidControl>("Liquid 0").goRight);
+        Assert.True(Companion.timeLeft < 100);
+        Assert.Equal(Mathf.Round(Companion.timeLeft).ToString(), Get<Text>("Companion Time").text);
+
+        Tap(KeyCode.E);
+        Engine.Step();
+        Assert.False(Get<Grayscale>("Main Camera").enabled);
+    }
+
+    [Fact]
+    public void TheCountdownSkipsW4L1AndReloadsTheLevelBelowZero()
+    {
+        Level("W4L1");
+        Engine.Step(10);
+        Assert.Equal(100, Companion.timeLeft);
+
+        Level("W5L1");
+        Companion.timeLeft = 0.02f;
+        var player = Find("Player");
+        Engine.Step();
+        Assert.NotSame(player, Find("Player"));
+    }
+}
