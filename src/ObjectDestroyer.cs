@@ -11,8 +11,7 @@ public class ObjectDestroyer : MonoBehaviour
 	public bool dynamicOnly;
 	public void OnCollisionEnter2D(Collision2D c)
 	{
-		// This checks the zone's own tag, not the tag of the object that hit it.
-		if(gameObject.tag != "Player"){
+		if(c.gameObject.tag != "Player"){
 			// With dynamicOnly, static objects survive contact.
 			if(dynamicOnly == true)
 			{
