@@ -9,11 +9,7 @@ public class CameraTest : Game
         Engine.sceneLoader = scene =>
         {
             Scenes.Load(scene);
-            var companion = Scenes.Body("Companion", "Companion", new Vector3(30, 5, 0));
-            companion.AddComponent<Rigidbody2D>();
-            companion.AddComponent<BoxCollider2D>();
-            companion.AddComponent<AudioSource>();
-            companion.AddComponent<Companion>();
+            AddCompanion(30, 5);
         };
         Play("W5L1");
         Engine.Step(30);

@@ -12,11 +12,7 @@ public class CompanionTest : Game
         Engine.sceneLoader = name =>
         {
             Scenes.Load(name);
-            var companion = Scenes.Body("Companion", "Companion", new Vector3(4, 1, 0));
-            companion.AddComponent<Rigidbody2D>();
-            companion.AddComponent<BoxCollider2D>();
-            companion.AddComponent<AudioSource>();
-            companion.AddComponent<Companion>();
+            AddCompanion(4, 1);
             Scenes.Body("Steam Ring", "Untagged", Vector3.zero);
         };
         Play(scene);
