@@ -90,6 +90,7 @@ namespace UnityEngine
             foreach (var co in coroutines.ToArray())
                 if (co.frame < frame && clock >= co.resumeAt - 1e-5 && co.owner && coroutines.Remove(co))
                     Advance(co);
+            invokes.RemoveAll(call => !call.owner);
             foreach (var call in invokes.ToArray())
                 while (call.owner && clock >= call.at - 1e-5)
                 {
