@@ -111,7 +111,9 @@ public class PlayerCollisionControl : MonoBehaviour {
 		}
 		if (c.gameObject.tag == "Wall") {
 			EnableJump();
-			EnableClimb();
+			if (!(c.gameObject.GetComponent<ObjectBreak>())) {
+				EnableClimb();
+			}
 		}
 	}
 	

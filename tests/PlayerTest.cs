@@ -116,6 +116,7 @@ public class PlayerTest : Game
         var controls = Get<UniversalControls>("Canvas");
         Add("Crate", "Wall").AddComponent<ObjectBreak>();
         Touch("Crate");
+        Touch("Crate", "OnCollisionStay2D");
         Assert.True(controls.takeJumpCommand);
         Assert.False(Get<PlayerJump>("Liquid 0").climbAllowed);
 
@@ -126,6 +127,8 @@ public class PlayerTest : Game
         Engine.Step();
         Assert.False(controls.takeJumpCommand);
         Assert.False(Get<PlayerJump>("Liquid 7").climbAllowed);
+        Touch("Wall", "OnCollisionStay2D");
+        Assert.True(Get<PlayerJump>("Liquid 7").climbAllowed);
 
         foreach (var tag in new[] { "Floor", "Lava", "Spike" })
         {
