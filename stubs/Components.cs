@@ -31,13 +31,16 @@ namespace UnityEngine
         // No torque in this stand-in: the body takes the force as if at its centre.
         public void AddForceAtPosition(Vector2 force, Vector2 position, ForceMode2D mode = ForceMode2D.Force) => AddForce(force, mode);
 
-        // The motion step: frozen axes and kinematic bodies don't move.
+        // The motion step: kinematic bodies don't move; a frozen axis keeps its position and its velocity
+        // is held at zero.
         internal void Move()
         {
             if (isKinematic) return;
             var p = transform.position;
             if ((constraints & RigidbodyConstraints2D.FreezePositionX) == 0) p.x += velocity.x * Time.fixedDeltaTime;
+            else velocity.x = 0;
             if ((constraints & RigidbodyConstraints2D.FreezePositionY) == 0) p.y += velocity.y * Time.fixedDeltaTime;
+            else velocity.y = 0;
             transform.position = p;
         }
     }

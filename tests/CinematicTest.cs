@@ -46,6 +46,10 @@ public class CinematicTest : Game
         Assert.NotEqual(start, Find("Liquid 0").transform.position);
         Assert.Equal(!granted, Ability(button) && level != "W4L1" && level != "W2L1" && level != "W6L1");
 
+        for (int i = 0; i < 1000 && Get<Rigidbody2D>("Liquid 0").constraints == RigidbodyConstraints2D.FreezeAll; i++) Engine.Step();
+        // Frozen, Liquid 0 gathered no velocity: it starts again from rest.
+        Assert.Equal(0, Velocity("Liquid 0").magnitude, 2);
+
         Engine.Step(1000);
         Assert.Equal(Vector3.one, Find("Health").transform.localScale);
         Assert.Equal(granted, Ability(button));
