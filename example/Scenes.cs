@@ -1,6 +1,6 @@
-// The host's scene layouts: for each scene that the scripts load by name, just the objects, components
-// and tags that its scripts look up, with blank placeholder clips and sprites. The engine stand-in
-// holds no scenes itself; the example and the tests both lay scenes out from here.
+// The host's scene layouts: for the intro and each scene that the scripts load by name, just the
+// objects, components and tags that its scripts look up, with blank placeholder clips and sprites. The
+// engine stand-in holds no scenes itself; the example and the tests both lay scenes out from here.
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
@@ -10,10 +10,11 @@ public static class Scenes
 {
     public static void Load(string scene)
     {
-        if (scene == "Title Screen") TitleScreen();
+        if (scene == "Intro") Intro();
+        else if (scene == "Title Screen") TitleScreen();
         else if (scene == "Level Select") LevelSelect();
         else if (scene == "Credits") Credits();
-        else if (scene.StartsWith("W")) Level();
+        else if (scene.StartsWith("W")) Level(scene);
     }
 
     // A UI object, with a RectTransform.
@@ -39,6 +40,20 @@ public static class Scenes
             if (field.FieldType == typeof(AudioClip)) field.SetValue(script, new AudioClip { name = field.Name });
             else if (field.FieldType == typeof(Sprite)) field.SetValue(script, new Sprite { name = field.Name });
         return script;
+    }
+
+    // The game's first scene.
+    static void Intro()
+    {
+        var fade = Panel("Screen Fade");
+        fade.AddComponent<Image>().enabled = false;
+        fade.AddComponent<ScreenFade>();
+        Panel("Fade Away").AddComponent<Image>().color = new Color(0, 0, 0, 0);
+        Panel("Text").AddComponent<Text>().enabled = false;
+        var logo = Panel("Logo");
+        logo.AddComponent<AudioSource>();
+        logo.AddComponent<IntroAudio>();
+        logo.AddComponent<LogoScript>();
     }
 
     static void TitleScreen()
@@ -76,7 +91,7 @@ public static class Scenes
         list.AddComponent<LevelList>();
     }
 
-    static void Level()
+    static void Level(string scene)
     {
         var canvas = Panel("Canvas");
         canvas.AddComponent<UniversalControls>();
@@ -155,6 +170,21 @@ public static class Scenes
         var door = Body("Exit Door", "Untagged", new Vector3(20, 1, 0));
         door.AddComponent<BoxCollider2D>().isTrigger = true;
         door.AddComponent<ExitLevelDoor>().adsAndStuff = GameObject.Prefab("Ads");
+
+        // Worlds 4 to 7 and W8L1 (until its cinematic) open switching to the companion; W4L1 holds it
+        // back until the "Steam Ring" loses its collider.
+        if (scene[1] >= '4' && scene[1] <= '7' || scene == "W8L1")
+        {
+            var companion = Body("Companion", "Companion", new Vector3(4, 1, 0));
+            companion.AddComponent<Rigidbody2D>();
+            companion.AddComponent<BoxCollider2D>();
+            companion.AddComponent<AudioSource>();
+            companion.AddComponent<Companion>();
+        }
+        if (scene == "W4L1") Body("Steam Ring", "Untagged", new Vector3(15, 1, 0)).AddComponent<BoxCollider2D>();
+        var tools = new GameObject("Tools");
+        tools.AddComponent<TakeScreenshot>();
+        tools.AddComponent<DebugControls>();
     }
 
     static void Credits()

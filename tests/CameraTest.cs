@@ -6,11 +6,6 @@ public class CameraTest : Game
     [Fact]
     public void CameraFollowsLiquidZeroThenTheCompanionAfterASwitch()
     {
-        Engine.sceneLoader = scene =>
-        {
-            Scenes.Load(scene);
-            AddCompanion(30, 5);
-        };
         Play("W5L1");
         Engine.Step(30);
         var camera = Find("Main Camera").transform.position;
@@ -21,6 +16,6 @@ public class CameraTest : Game
 
         Tap(KeyCode.E);
         Engine.Step(30);
-        Assert.Equal(30, Find("Main Camera").transform.position.x, 1);
+        Assert.Equal(Find("Companion").transform.position.x, Find("Main Camera").transform.position.x, 1);
     }
 }

@@ -30,8 +30,6 @@ public class CinematicTest : Game
             hud.AddComponent<Button>();
             Scenes.Panel(button + " Text").AddComponent<Text>();
             Add("Music(Clone)").AddComponent<AudioSource>();
-            Add("Companion", "Companion", 60, -7);
-            Add("Steam Ring");
         };
         Play(level);
         Get<UniversalControls>("Canvas").RightButton();

@@ -7,21 +7,10 @@ public class CompanionTest : Game
 {
     static Companion Companion => Get<Companion>("Companion");
 
-    void Level(string scene)
-    {
-        Engine.sceneLoader = name =>
-        {
-            Scenes.Load(name);
-            AddCompanion(4, 1);
-            Scenes.Body("Steam Ring", "Untagged", Vector3.zero);
-        };
-        Play(scene);
-    }
-
     [Fact]
     public void PickedUpDrivenAndCountingDownOnItsOwn()
     {
-        Level("W5L1");
+        Play("W5L1");
         Find("Companion").SendMessage("OnCollisionEnter2D", new Collision2D(Find("Liquid 0")));
         Assert.Same(Find("Liquid 0").transform, Find("Companion").transform.parent);
         Engine.Step();
@@ -48,11 +37,11 @@ public class CompanionTest : Game
     [Fact]
     public void TheCountdownSkipsW4L1AndReloadsTheLevelBelowZero()
     {
-        Level("W4L1");
+        Play("W4L1");
         Engine.Step(10);
         Assert.Equal(100, Companion.timeLeft);
 
-        Level("W5L1");
+        Play("W5L1");
         Companion.timeLeft = 0.02f;
         var player = Find("Player");
         Engine.Step();

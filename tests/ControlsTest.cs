@@ -108,11 +108,6 @@ public class ControlsTest : Game
     [Fact]
     public void InW4L1SwitchingWaitsForTheSteamRingToLoseItsCollider()
     {
-        Engine.sceneLoader = scene =>
-        {
-            Scenes.Load(scene);
-            Add("Steam Ring").AddComponent<BoxCollider2D>();
-        };
         Play("W4L1");
         Assert.False(UniversalControls.switchAllowed);
         Object.Destroy(Get<BoxCollider2D>("Steam Ring"));

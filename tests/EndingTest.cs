@@ -85,11 +85,6 @@ public class EndingTest : Game
     [Fact]
     public void CSavesAScreenshotAndRReloadsTheLevel()
     {
-        Engine.sceneLoader = scene =>
-        {
-            Scenes.Load(scene);
-            Add("Tools").AddComponent<TakeScreenshot>().gameObject.AddComponent<DebugControls>();
-        };
         Play("W2L5");
         var before = System.IO.Directory.GetFiles(".", "*.png");
         foreach (var file in before) System.IO.File.Delete(file);

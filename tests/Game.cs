@@ -28,16 +28,6 @@ public abstract class Game : System.IDisposable
     protected static GameObject Add(string name, string tag = "Untagged", float x = 3, float y = 3) =>
         Scenes.Body(name, tag, new Vector3(x, y, 0));
 
-    protected static GameObject AddCompanion(float x, float y)
-    {
-        var companion = Add("Companion", "Companion", x, y);
-        companion.AddComponent<Rigidbody2D>();
-        companion.AddComponent<BoxCollider2D>();
-        companion.AddComponent<AudioSource>();
-        companion.AddComponent<Companion>();
-        return companion;
-    }
-
     protected static Vector2 Velocity(string name) => Get<Rigidbody2D>(name).velocity;
 
     protected static T Get<T>(string name) => GameObject.Find(name).GetComponent<T>();

@@ -4,28 +4,10 @@ using Xunit;
 
 public class MenuTest : Game
 {
-    void Intro()
-    {
-        Engine.sceneLoader = scene =>
-        {
-            if (scene != "Intro") { Scenes.Load(scene); return; }
-            var fade = Scenes.Panel("Screen Fade");
-            fade.AddComponent<Image>().enabled = false;
-            fade.AddComponent<ScreenFade>();
-            Scenes.Panel("Fade Away").AddComponent<Image>().color = new Color(0, 0, 0, 0);
-            Scenes.Panel("Text").AddComponent<Text>().enabled = false;
-            var logo = Scenes.Panel("Logo");
-            logo.AddComponent<AudioSource>();
-            logo.AddComponent<IntroAudio>();
-            logo.AddComponent<LogoScript>();
-        };
-        Engine.Load("Intro");
-    }
-
     [Fact]
     public void TheIntroFadesOutHoldsFadesBackAndLoadsTheTitle()
     {
-        Intro();
+        Engine.Load("Intro");
         var image = Get<Image>("Screen Fade");
         var text = Get<Text>("Text");
         Assert.True(image.enabled);
@@ -47,7 +29,7 @@ public class MenuTest : Game
     [Fact]
     public void TheLogosAnimationEventEndsTheIntroAtOnce()
     {
-        Intro();
+        Engine.Load("Intro");
         Engine.Step();
         Find("Logo").SendMessage("EndIntro");
         Assert.Equal(Color.black, Get<Image>("Fade Away").color);
