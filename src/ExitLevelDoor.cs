@@ -36,7 +36,7 @@ public class ExitLevelDoor : MonoBehaviour {
    /// </summary>
    public void  Start (){
       if (GameObject.Find ("Companion")) {
-        companionRequired = false; }
+        companionRequired = true; }
       else {
         companionRequired = false; }
 
@@ -204,7 +204,7 @@ public class ExitLevelDoor : MonoBehaviour {
          PlayerPrefs.DeleteKey ("CheckPointGet");
 
          // Each branch loads the scene for levelNum + 1. Levels 10, 20 to 80 end a world and take
-         // a different path.
+         // a different path; 90 ends the game with the credits.
          if (levelNum == 1) { Application.LoadLevel ("W1L2"); }
          else if (levelNum == 2) { Application.LoadLevel ("W1L3"); }
          else if (levelNum == 3) { Application.LoadLevel ("W1L4"); }
@@ -302,6 +302,7 @@ public class ExitLevelDoor : MonoBehaviour {
          else if (levelNum == 87) { Application.LoadLevel ("W9L8"); }
          else if (levelNum == 88) { Application.LoadLevel ("W9L9"); }
          else if (levelNum == 89) { Application.LoadLevel ("W9L10"); }
+         else if (levelNum == 90) { Application.LoadLevel ("Credits"); }
          else if (Application.isEditor) {Debug.LogError (notValid1 + levelNum + notValid2); }
       }
 

@@ -12,6 +12,25 @@ public class ExitTest : Game
         Assert.Equal(3, PlayerPrefs.GetInt("LevelUnlock"));
         Engine.Step();
         Assert.Equal("W1L4", Application.loadedLevelName);
+
+        Play("W9L10");
+        Enter("Exit Door");
+        Engine.Step();
+        Assert.Equal("Credits", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void WhereACompanionIsTheDoorOpensOnlyOnceThePlayerCarriesIt()
+    {
+        Play("W5L2");
+        Enter("Exit Door");
+        Engine.Step();
+        Assert.Equal("W5L2", Application.loadedLevelName);
+        Find("Companion").SendMessage("OnCollisionEnter2D", new Collision2D(Find("Liquid 0")));
+        Engine.Step(150);
+        Enter("Exit Door");
+        Engine.Step();
+        Assert.Equal("W5L3", Application.loadedLevelName);
     }
 
     [Fact]
