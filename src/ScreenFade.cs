@@ -49,7 +49,7 @@ public class ScreenFade : MonoBehaviour
         yield return new WaitForSeconds(3);
         for (var index = 0; index < 255; index++)
         {
-            if (GetComponent<Image>().color.b < 255)
+            if (GetComponent<Image>().color.a < 1)
             {
                 // Fades in at twice the fade-out rate: 0.02 per step.
                 var newAlpha = GetComponent<Image>().color.a + (fadeSpeed * 2);

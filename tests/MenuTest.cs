@@ -18,10 +18,11 @@ public class MenuTest : Game
         Assert.True(image.color.a <= 0);
         Engine.Step(140);
         Assert.True(image.color.a <= 0);
-        Engine.Step(60);
+        Engine.Step(40);
         Assert.True(image.color.a > 0.5f);
         Assert.Equal("Intro", Application.loadedLevelName);
-        Engine.Step(300);
+        Engine.Step(15);
+        Assert.True(image.color.a <= 1.02f);
         Assert.True(text.enabled);
         Assert.Equal("Title Screen", Application.loadedLevelName);
     }
