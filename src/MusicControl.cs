@@ -321,10 +321,11 @@ public class MusicControl : MonoBehaviour
 			case "W9L10": clip = w9L10; break;
 			case "Level Select": clip = levelSelect; break;
 			case "Title Screen": clip = titleScreen; break;
-			// Any scene not listed stops the music; the clip stays assigned, so a listed scene
-			// with the same clip does not restart it.
+			// Any scene not listed stops the music and clears the clip, so the next listed scene
+			// starts its clip again even when it is the same one.
 			default:
 				a.Stop();
+				a.clip = null;
 				return;
 		}
 		// Comparing clips avoids restarting the track every step, and levels that share one clip

@@ -188,5 +188,7 @@ public class MenuTest : Game
         Play("Credits");
         Assert.False(music.isPlaying);
         Assert.Same(music, Get<AudioSource>("Music(Clone)"));
+        Play("W1L3");
+        Assert.True(music.isPlaying);
     }
 }
