@@ -51,11 +51,12 @@ public class ClimbableRoof : MonoBehaviour
 		if (lerpToNormalSpeed)
 		{
 			// Moves 0.3% of the remaining gap towards 2 each physics step, e.g. from 1.2 the first
-			// step gives 1.2024; the gap only shrinks, so exact equality with 2 may take very long
-			// or never come.
+			// step gives 1.2024; the gap only shrinks and stalls just short of 2, so the speed snaps
+			// to 2 once it is that close.
 			PlayerLiquidControl.defaultSpeed = Mathf.Lerp(PlayerLiquidControl.defaultSpeed, 2f, 0.003f);
-			if (PlayerLiquidControl.defaultSpeed == 2f)
+			if (PlayerLiquidControl.defaultSpeed >= 1.999f)
 			{
+				PlayerLiquidControl.defaultSpeed = 2f;
 				lerpToNormalSpeed = false;
 			}
 		}
@@ -77,9 +78,10 @@ public class ClimbableRoof : MonoBehaviour
 			// Sets a static speed shared by every roof and the player control, so touching any
 			// roof slows the player at once.
 			PlayerLiquidControl.defaultSpeed = slowedDownSpeed;
-			// Stops any catch-up still running from an earlier exit, so the slow speed holds while
-			// touching.
-			lerpToNormalSpeed = false;
+			// Stops any catch-up still running from an earlier exit of any roof, so the slow speed
+			// holds while touching.
+			foreach (ClimbableRoof roof in FindObjectsOfType<ClimbableRoof>())
+				roof.lerpToNormalSpeed = false;
 		}
 	}
 

@@ -103,7 +103,7 @@ namespace UnityEngine
             if (pendingLevel != null) Load(pendingLevel);
         }
 
-        static IEnumerable<T> Live<T>() where T : Component =>
+        internal static IEnumerable<T> Live<T>() where T : Component =>
             objects.ToArray().SelectMany(o => o.components.OfType<T>().ToArray()).Where(c => c);
 
         static void StartPending()

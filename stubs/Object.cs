@@ -30,6 +30,8 @@ namespace UnityEngine
             if (obj) Engine.pendingDestroy.Add(obj);
         }
 
+        public static T[] FindObjectsOfType<T>() where T : Component => Engine.Live<T>().ToArray();
+
         public static void DontDestroyOnLoad(Object obj) => ((obj as Component)?.gameObject ?? (GameObject)obj).kept = true;
 
         public static T Instantiate<T>(T original) where T : Object

@@ -50,6 +50,12 @@ public class HazardsTest : Game
         Engine.Step(10);
         Assert.True(PlayerLiquidControl.defaultSpeed > 1.2f);
         Assert.True(Velocity("Liquid 0").y > before + 0.3f);
+        var other = Add("Other Roof");
+        other.AddComponent<ClimbableRoof>();
+        Engine.Step();
+        other.SendMessage("OnCollisionEnter2D", new Collision2D(Find("Liquid 0")));
+        Engine.Step(10);
+        Assert.Equal(1.2f, PlayerLiquidControl.defaultSpeed);
         PlayerLiquidControl.defaultSpeed = 2;
     }
 
