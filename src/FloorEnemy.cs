@@ -58,9 +58,9 @@ public class FloorEnemy : MonoBehaviour
 
     public virtual void OnCollisionEnter2D(Collision2D c)
     {
-        // Touching anything not tagged "Companion" restarts the cycle, even when a cycle is
-        // already running.
-        if (c.gameObject.tag != "Companion")
+        // Touching anything not tagged "Companion" while sliding starts the cycle; a cycle that is
+        // already running is left to finish.
+        if (moving && c.gameObject.tag != "Companion")
             StartCoroutine(StartAgain());
     }
 

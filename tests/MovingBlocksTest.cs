@@ -97,6 +97,7 @@ public class MovingBlocksTest : Game
         Engine.Step(30);
         Assert.Equal(0, enemy.transform.localPosition.x, 3);
         Assert.InRange(enemy.transform.localPosition.y, 0.1f, 0.2f);
+        enemy.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(Find("Floor")));
         Engine.Step(15);
         Assert.True(enemy.transform.localPosition.y >= 0.2f);
         Assert.True(enemy.moving);
