@@ -352,8 +352,7 @@ void Start () {
 	// The rotation is set once in Start, after which the component removes itself so it costs
 	// nothing per frame.
 	int randomRotation = Random.Range (0, 80);
-	Quaternion rotation = GetComponent<Transform>().rotation;
-	rotation.z = randomRotation;
+	Quaternion rotation = Quaternion.Euler (0, 0, randomRotation);
 	GetComponent<Transform>().rotation = rotation;
 	Destroy(this);
 }

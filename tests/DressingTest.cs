@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -29,8 +30,8 @@ public class DressingTest : Game
         Assert.Equal(0.431f, Get<SpriteRenderer>("Fog").color.a);
         Assert.Null(Get<FogScript>("Fog"));
         Assert.False(Find("Guide"));
-        var z = Find("Decoration").transform.rotation.z;
-        Assert.True(z >= 0 && z < 80 && z == Mathf.Round(z));
+        var turned = Find("Decoration").transform.rotation * new Vector3(1, 0, 0);
+        Assert.Contains(Enumerable.Range(0, 80), degrees => Quaternion.Euler(0, 0, degrees) * new Vector3(1, 0, 0) == turned);
         Assert.Null(Get<WallDecoration>("Decoration"));
         Assert.Null(Get<MainCamera>("Main Camera"));
     }
