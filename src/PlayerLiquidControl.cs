@@ -321,6 +321,8 @@ public class PlayerLiquidControl : MonoBehaviour
 	        {
 	            GetComponent<SpriteRenderer>().color = Color.Lerp(GetComponent<SpriteRenderer>().color, defaultColor, colorFadeTime/2);
 				tail.GetComponent<SpriteRenderer>().color = Color.Lerp(GetComponent<SpriteRenderer>().color, defaultColor, colorFadeTime);
+				leftEar.GetComponent<SpriteRenderer>().color = Color.Lerp(GetComponent<SpriteRenderer>().color, defaultColor, colorFadeTime);
+				rightEar.GetComponent<SpriteRenderer>().color = Color.Lerp(GetComponent<SpriteRenderer>().color, defaultColor, colorFadeTime);
 	        }
 	    }
     }
