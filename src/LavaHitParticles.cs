@@ -10,12 +10,13 @@ public class LavaHitParticles : MonoBehaviour
 
     public virtual void Start()
     {
-        // Picks one of three clips, and the clip must be set before Play.
-        if (UnityEngine.Random.Range(0, 3) == 0)
+        // Picks one of three clips with one draw, and the clip must be set before Play.
+        var pick = UnityEngine.Random.Range(0, 3);
+        if (pick == 0)
         {
             this.gameObject.GetComponent<AudioSource>().clip = s1;
         }
-        else if (UnityEngine.Random.Range(0, 3) == 1)
+        else if (pick == 1)
         {
             this.gameObject.GetComponent<AudioSource>().clip = s2;
         }
