@@ -334,10 +334,8 @@ public class PlayerHealth : MonoBehaviour
 				this.vulnerable = true;
 			}
 			//A checkpoint was set but is missing from this scene, so fade to black and restart the scene.
-			else
+			else if (!(dying))
 			{
-				// This branch sets dying but never checks it first, so repeated deaths here can
-				// start several restart coroutines.
 				dying = true;
 
 				this.GetComponent<AudioSource>().clip = this.meow6;
