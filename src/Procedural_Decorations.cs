@@ -264,13 +264,13 @@ public void Spawn () {
 	for (float i = amount - 1; i > -1; i -= 1) {
 		if (useCustomPosition == false) {
 			if (useSpawnerRotation == true) {
-			Instantiate(@object, transform.position, GetComponent<Transform>().localRotation);
+			Instantiate(@object, transform.position, GetComponent<Transform>().rotation);
 			} else {
 			Instantiate(@object, transform.position, Quaternion.identity);
 			}
 		} else {
 			if (useSpawnerRotation == true) {
-			Instantiate(@object, customPosition, GetComponent<Transform>().localRotation);
+			Instantiate(@object, customPosition, GetComponent<Transform>().rotation);
 			} else {
 			Instantiate(@object, customPosition, Quaternion.identity);
 			}
