@@ -40,7 +40,7 @@ public class BouncyThing : MonoBehaviour
 		}
 		else if (other.y < own.y)
 		{
-			c.gameObject.GetComponent<Rigidbody2D>().AddForceAtPosition(new Vector2(0f, 0f - force), c.contacts[0].point, ForceMode2D.Impulse);
+			c.gameObject.GetComponent<Rigidbody2D>().AddForceAtPosition(new Vector2(0f, -force), c.contacts[0].point, ForceMode2D.Impulse);
 		}
 		if (other.x > own.x)
 		{
@@ -48,7 +48,7 @@ public class BouncyThing : MonoBehaviour
 		}
 		else if (other.x < own.x)
 		{
-			c.gameObject.GetComponent<Rigidbody2D>().AddForceAtPosition(new Vector2(0f - force, 0f), c.contacts[0].point, ForceMode2D.Impulse);
+			c.gameObject.GetComponent<Rigidbody2D>().AddForceAtPosition(new Vector2(-force, 0f), c.contacts[0].point, ForceMode2D.Impulse);
 		}
 	}
 

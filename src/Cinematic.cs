@@ -175,7 +175,7 @@ for (float i = 0; (i <= 100); i += 1)
 {
 	// With no music object the loop stops at once and the scene's own clip starts with no fade.
 	if (GameObject.Find("Music(Clone)"))
-		GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = ((AudioSource)GameObject.Find("Music(Clone)").GetComponent<AudioSource>()).volume - 0.01f;
+		GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume - 0.01f;
 	else
 		break;
 	yield return new WaitForSeconds(0.01f);
@@ -217,7 +217,7 @@ GameObject.Find("Canvas").GetComponent<UniversalControls>().EnableSteamButton();
 for (float i = 0; (i <= 100); i += 1)
 {
 	if (GameObject.Find("Music(Clone)"))
-		GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = ((AudioSource)GameObject.Find("Music(Clone)").GetComponent<AudioSource>()).volume + 0.01f;
+		GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume + 0.01f;
 	else
 		break;
 	yield return new WaitForSeconds(0.01f);
@@ -262,7 +262,7 @@ public virtual IEnumerator CompanionCinematic ()
 	for (float i = 0; (i <= 100); i += 1)
 	{
 		if (GameObject.Find("Music(Clone)"))
-			GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = ((AudioSource)GameObject.Find("Music(Clone)").GetComponent<AudioSource>()).volume + 0.01f;
+			GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume + 0.01f;
 		else
 			break;
 		yield return new WaitForSeconds(0.01f);
@@ -293,7 +293,7 @@ public virtual IEnumerator SummonCinematic ()
 	for (float i = 0; (i <= 100); i += 1)
 	{
 		if (GameObject.Find("Music(Clone)"))
-			GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = ((AudioSource)GameObject.Find("Music(Clone)").GetComponent<AudioSource>()).volume + 0.01f;
+			GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume + 0.01f;
 		else
 			break;
 		yield return new WaitForSeconds(0.01f);
@@ -327,7 +327,7 @@ playingCinematic = false;
 for (float i = 0; (i <= 100); i += 1)
 {
 	if (GameObject.Find("Music(Clone)"))
-		GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = ((AudioSource)GameObject.Find("Music(Clone)").GetComponent<AudioSource>()).volume + 0.01f;
+		GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume + 0.01f;
 	else
 		break;
 	yield return new WaitForSeconds(0.01f);
@@ -361,7 +361,7 @@ public virtual IEnumerator RemoveCompanionCinematic ()
 	for (float i = 0; (i <= 100); i += 1)
 	{
 		if (GameObject.Find("Music(Clone)"))
-			GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = ((AudioSource)GameObject.Find("Music(Clone)").GetComponent<AudioSource>()).volume + 0.01f;
+			GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume + 0.01f;
 		else
 			break;
 		yield return new WaitForSeconds(0.01f);
@@ -393,7 +393,7 @@ playingCinematic = false;
 for (float i = 0; (i <= 100); i += 1)
 {
 	if (GameObject.Find("Music(Clone)"))
-		GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = ((AudioSource)GameObject.Find("Music(Clone)").GetComponent<AudioSource>()).volume + 0.01f;
+		GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume + 0.01f;
 	else
 		break;
 	yield return new WaitForSeconds(0.01f);

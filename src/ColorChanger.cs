@@ -53,11 +53,11 @@ public class ColorChanger : MonoBehaviour
 		// Zero means the level name matched no world, and the colours already set are left alone.
 		if (world > 0)
 		{
-			if ((UnityEngine.Object)GetComponent<SpriteRenderer>())
+			if (GetComponent<SpriteRenderer>())
 			{
 				GetComponent<SpriteRenderer>().color = worldColors[world - 1];
 			}
-			if ((UnityEngine.Object)GetComponent<ParticleSystem>())
+			if (GetComponent<ParticleSystem>())
 			{
 				GetComponent<ParticleSystem>().startColor = worldColors[world - 1];
 			}

@@ -11,13 +11,13 @@ using UnityEngine.UI;
 public class LoadingImage : MonoBehaviour
 {
 	[NonSerialized]
-	public static Color color1 = new Color((float)0.1019608, (float)0.6470588, (float)0.8666667, (float)1);
+	public static Color color1 = new Color(0.1019608f, 0.6470588f, 0.8666667f, 1);
 	
 	[NonSerialized]
-	public static Color color2 = new Color((float)0.102, (float)0.647, (float)0.867, (float)1);
+	public static Color color2 = new Color(0.102f, 0.647f, 0.867f, 1);
 	
 	[NonSerialized]
-	public static Color color3 = new Color((float)0.2412414, (float)0.748, (float)0.7132353, (float)1);
+	public static Color color3 = new Color(0.2412414f, 0.748f, 0.7132353f, 1);
 	
 	public bool fadeAway;
 	
@@ -44,7 +44,7 @@ public class LoadingImage : MonoBehaviour
 		fadeAway = true;
 		// At the default 0.02 s fixed step, 2 s is 100 steps, so alpha drops 1.0 to 0.0 just as
 		// the wait ends.
-		yield return new WaitForSeconds((float)2);
+		yield return new WaitForSeconds(2);
 		// Scaling to zero hides the overlay and keeps it from blocking clicks, even if alpha has
 		// not reached zero.
 		gameObject.GetComponent<RectTransform>().localScale = Vector3.zero;
@@ -59,7 +59,7 @@ public class LoadingImage : MonoBehaviour
 		Color e;
 		if(fadeAway)
 		{
-			a = (float)gameObject.GetComponent<Image>().color.a - (float)0.01;
+			a = gameObject.GetComponent<Image>().color.a - 0.01f;
 			b = gameObject.GetComponent<Image>().color;
 			float d;
 			b.a = d = a;
@@ -73,7 +73,7 @@ public class LoadingImage : MonoBehaviour
 			fadeAway = false;
 			// At 0.07 per step the overlay is opaque again in about 15 steps; alpha is not clamped
 			// and keeps rising past 1.
-			c = (float)gameObject.GetComponent<Image>().color.a + (float)0.07;
+			c = gameObject.GetComponent<Image>().color.a + 0.07f;
 			e = gameObject.GetComponent<Image>().color;
 			float f;
 			e.a = f = c;

@@ -12,7 +12,7 @@ public class MainCamera : MonoBehaviour
 	{
 		if(Application.loadedLevelName == "W9L1" || Application.loadedLevelName == "W9L2" || Application.loadedLevelName == "W9L3" || Application.loadedLevelName == "W9L4" || Application.loadedLevelName == "W9L5" || Application.loadedLevelName == "W9L6" || Application.loadedLevelName == "W9L7" || Application.loadedLevelName == "W9L8" || Application.loadedLevelName == "W9L9")
 		{
-			gameObject.GetComponent<Camera>().backgroundColor = new Color((float)0.15, (float)0.15, (float)0.15, (float)1);
+			gameObject.GetComponent<Camera>().backgroundColor = new Color(0.15f, 0.15f, 0.15f, 1);
 			// Nothing else needs this component, so it removes itself once the colour is set.
 			Destroy(this);
 		}
@@ -21,7 +21,7 @@ public class MainCamera : MonoBehaviour
 			// W9L10 keeps the component alive while every other scene drops it.
 			if(Application.loadedLevelName == "W9L10")
 			{
-				gameObject.GetComponent<Camera>().backgroundColor = new Color((float)0, (float)0, (float)0, (float)1);
+				gameObject.GetComponent<Camera>().backgroundColor = new Color(0, 0, 0, 1);
 			}
 			else
 			{

@@ -18,7 +18,7 @@ public class MusicControl : MonoBehaviour
 	/// source only after another Start.
 	/// </summary>
 	[NonSerialized]
-	public static float volume = (float)0.5;
+	public static float volume = 0.5f;
 	
 	public AudioClip w1L1;
 	
