@@ -29,12 +29,9 @@ public class LoadingImage : MonoBehaviour
 		deathFade = false;
 		// Forces full opacity so the fade always begins from opaque, whatever alpha the Image was
 		// saved with.
-		float a = 1;
-		Color b = GetComponent<Image>().color;
-		float c;
-		b.a = c = a;
-		Color d;
-		GetComponent<Image>().color = d = b;
+		Color color = GetComponent<Image>().color;
+		color.a = 1;
+		GetComponent<Image>().color = color;
 		StartCoroutine_Auto(Fade());
 	}
 
@@ -53,18 +50,11 @@ public class LoadingImage : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		float a;
-		Color b;
-		float c;
-		Color e;
 		if(fadeAway)
 		{
-			a = gameObject.GetComponent<Image>().color.a - 0.01f;
-			b = gameObject.GetComponent<Image>().color;
-			float d;
-			b.a = d = a;
-			Color t;
-			gameObject.GetComponent<Image>().color = t = b;
+			Color color = gameObject.GetComponent<Image>().color;
+			color.a = color.a - 0.01f;
+			gameObject.GetComponent<Image>().color = color;
 		}
 		// Checked after fadeAway so fading in wins; clearing fadeAway stops both changes running
 		// in the same step.
@@ -73,12 +63,9 @@ public class LoadingImage : MonoBehaviour
 			fadeAway = false;
 			// At 0.07 per step the overlay is opaque again in about 15 steps; alpha is not clamped
 			// and keeps rising past 1.
-			c = gameObject.GetComponent<Image>().color.a + 0.07f;
-			e = gameObject.GetComponent<Image>().color;
-			float f;
-			e.a = f = c;
-			Color g;
-			gameObject.GetComponent<Image>().color = g = e;
+			Color color = gameObject.GetComponent<Image>().color;
+			color.a = color.a + 0.07f;
+			gameObject.GetComponent<Image>().color = color;
 		}
 	}
 }

@@ -61,10 +61,8 @@ public class PlayerJump : MonoBehaviour
 		if (((this.gameObject.name == "Liquid 0")))
 		{
 			//Random sound variation for jumping should be played by Liquid 0.
-			float a = 0;
-
 			// A pitch from 1.2 to 3 makes each jump sound a little different.
-			a = Random.Range(1.2f, 3f);
+			float a = Random.Range(1.2f, 3f);
 
 			this.GetComponent<AudioSource>().pitch = a;
 
