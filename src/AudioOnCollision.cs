@@ -21,8 +21,4 @@ public class AudioOnCollision : MonoBehaviour
             this.gameObject.GetComponent<AudioSource>().Play();
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

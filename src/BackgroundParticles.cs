@@ -2009,9 +2009,4 @@ public class BackgroundParticles : MonoBehaviour
 			}
 		}
 	}
-
-	public void Main()
-	{
-		
-	}
 }

@@ -9,11 +9,7 @@ public class BouncyThing : MonoBehaviour
 	/// </summary>
 	public static float force = 3f;
 
-	public BouncyThing()
-	{
-	}
-
-	public new virtual void OnCollisionEnter2D(Collision2D c)
+	public virtual void OnCollisionEnter2D(Collision2D c)
 	{
 		if (c.gameObject.tag == "Player")
 		{
@@ -50,9 +46,5 @@ public class BouncyThing : MonoBehaviour
 		{
 			c.gameObject.GetComponent<Rigidbody2D>().AddForceAtPosition(new Vector2(-force, 0f), c.contacts[0].point, ForceMode2D.Impulse);
 		}
-	}
-
-	public new virtual void Main()
-	{
 	}
 }

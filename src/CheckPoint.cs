@@ -4,11 +4,7 @@ using UnityEngine;
 [Serializable]
 public class CheckPoint : MonoBehaviour
 {
-	public CheckPoint()
-	{
-	}
-
-	public new virtual void OnTriggerEnter2D(Collider2D t)
+	public virtual void OnTriggerEnter2D(Collider2D t)
 	{
 		if (t.gameObject.tag == "Player")
 		{
@@ -23,9 +19,5 @@ public class CheckPoint : MonoBehaviour
 				GetComponent<AudioSource>().Play();
 			}
 		}
-	}
-
-	public new virtual void Main()
-	{
 	}
 }

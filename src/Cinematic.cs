@@ -20,13 +20,13 @@ public static float stayPutSeconds = 14;
 public bool spamSwitchAllowed;
 public GameObject canvas;
 
-public new virtual void Start ()
+public virtual void Start ()
 {
 // Cached here, but the rest of the class looks "Canvas" up again by name each time.
 canvas = GameObject.Find("Canvas");
 }
 
-public new virtual void Update ()
+public virtual void Update ()
 {
 // Sets the flag on every frame from then on, so switching stays allowed even if other code clears
 // it.
@@ -36,7 +36,7 @@ UniversalControls.switchAllowed = true;
 }
 }
 
-public new virtual void FixedUpdate ()
+public virtual void FixedUpdate ()
 {
 if (movePlayer)
 {
@@ -51,7 +51,7 @@ if (moveCompanion)
 }
 }
 
-public new virtual void OnTriggerEnter2D (Collider2D c)
+public virtual void OnTriggerEnter2D (Collider2D c)
 {
 if (c.gameObject.tag == "Player")
 {
@@ -399,9 +399,5 @@ for (float i = 0; (i <= 100); i += 1)
 	yield return new WaitForSeconds(0.01f);
 }
 Destroy(this);
-}
-
-public virtual void Main ()
-{
 }
 }

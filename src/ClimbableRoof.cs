@@ -27,11 +27,7 @@ public class ClimbableRoof : MonoBehaviour
 
 	public GameObject liquid8;
 
-	public ClimbableRoof()
-	{
-	}
-
-	public new virtual void Start()
+	public virtual void Start()
 	{
 		// Found by exact object name, so each Liquid object must exist in the scene or the
 		// collision handlers fail.
@@ -46,7 +42,7 @@ public class ClimbableRoof : MonoBehaviour
 		liquid8 = GameObject.Find("Liquid 8");
 	}
 
-	public new virtual void FixedUpdate()
+	public virtual void FixedUpdate()
 	{
 		if (lerpToNormalSpeed)
 		{
@@ -62,7 +58,7 @@ public class ClimbableRoof : MonoBehaviour
 		}
 	}
 
-	public new virtual void OnCollisionEnter2D(Collision2D c)
+	public virtual void OnCollisionEnter2D(Collision2D c)
 	{
 		if (c.gameObject.tag == "Player")
 		{
@@ -85,7 +81,7 @@ public class ClimbableRoof : MonoBehaviour
 		}
 	}
 
-	public new virtual void OnCollisionExit2D(Collision2D c)
+	public virtual void OnCollisionExit2D(Collision2D c)
 	{
 		if (c.gameObject.tag == "Player")
 		{
@@ -96,13 +92,9 @@ public class ClimbableRoof : MonoBehaviour
 		}
 	}
 
-	public new virtual IEnumerator ApplyForceDelayed()
+	public virtual IEnumerator ApplyForceDelayed()
 	{
 		yield return new WaitForSeconds(0.1f);
 		liquid0.GetComponent<Rigidbody2D>().AddForce(new Vector2(0f, 25f));
-	}
-
-	public new virtual void Main()
-	{
 	}
 }

@@ -40,11 +40,7 @@ public class ColorChanger : MonoBehaviour
 
 	public static Color dynamicColor9Particle = new Color(0.0001f, 0.0001f, 0.0001f, 1f);
 
-	public ColorChanger()
-	{
-	}
-
-	public new virtual void Start()
+	public virtual void Start()
 	{
 		// Index is world minus one, so world 1 uses dynamicColor1; the Particle colours are not
 		// used here.
@@ -87,9 +83,5 @@ public class ColorChanger : MonoBehaviour
 			}
 		}
 		return 0;
-	}
-
-	public new virtual void Main()
-	{
 	}
 }

@@ -34,8 +34,4 @@ public class CreditsScript : MonoBehaviour
 
         Application.LoadLevel("Title Screen");
     }
-
-    public virtual void Main()
-    {
-    }
 }

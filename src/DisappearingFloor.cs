@@ -15,16 +15,12 @@ public class DisappearingFloor : MonoBehaviour
 
 	public GameObject canvas;
 
-	public DisappearingFloor()
-	{
-	}
-
-	public new virtual void Start()
+	public virtual void Start()
 	{
 		canvas = GameObject.Find("Canvas");
 	}
 
-	public new virtual void FixedUpdate()
+	public virtual void FixedUpdate()
 	{
 		if (disappearing)
 		{
@@ -63,7 +59,7 @@ public class DisappearingFloor : MonoBehaviour
 		}
 	}
 
-	public new virtual void OnCollisionEnter2D(Collision2D c)
+	public virtual void OnCollisionEnter2D(Collision2D c)
 	{
 		// Static objects never start the fade.
 		if (c.gameObject.isStatic)
@@ -87,13 +83,9 @@ public class DisappearingFloor : MonoBehaviour
 		}
 	}
 
-	public new virtual IEnumerator ReAppear()
+	public virtual IEnumerator ReAppear()
 	{
 		yield return new WaitForSeconds(waitTime);
 		disappearing = false;
-	}
-
-	public new virtual void Main()
-	{
 	}
 }

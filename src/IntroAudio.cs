@@ -7,7 +7,4 @@ public class IntroAudio : MonoBehaviour
     /// Plays once when the scene starts and requires an AudioSource on this object.
     /// </summary>
     public virtual void Start() => GetComponent<AudioSource>().Play();
-    public virtual void Main()
-    {
-    }
 }

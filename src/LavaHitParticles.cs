@@ -29,8 +29,4 @@ public class LavaHitParticles : MonoBehaviour
         // Removes only this component. The AudioSource stays and keeps playing.
         Destroy(this);
     }
-
-    public virtual void Main()
-    {
-    }
 }

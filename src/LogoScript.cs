@@ -13,8 +13,4 @@ public class LogoScript : MonoBehaviour
         GameObject.Find("Text").GetComponent<Text>().enabled = true;
         Application.LoadLevel("Title Screen");
     }
-
-    public virtual void Main()
-    {
-    }
 }

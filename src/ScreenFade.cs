@@ -68,8 +68,4 @@ public class ScreenFade : MonoBehaviour
         GameObject.Find("Text").GetComponent<Text>().enabled = true;
         Application.LoadLevel("Title Screen");
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -107,8 +107,4 @@ public class ZBlock : MonoBehaviour
 	{
 		StartCoroutine_Auto(Loop());
 	}
-
-	public virtual void Main()
-	{
-	}
 }
