@@ -171,7 +171,7 @@ public virtual IEnumerator PlayMusic ()
 // Each step lowers the volume by 0.01 for 101 steps, which is enough to reach zero from full.
 // AudioSource clamps volume at 0. WaitForSeconds(0.01) lasts at least one frame, so at 60 fps the
 // fade takes about 1.7 seconds.
-for (float i = 0; (i <= 100); i += 1)
+for (float i = 0; i <= 100; i += 1)
 {
 	// With no music object the loop stops at once and the scene's own clip starts with no fade.
 	if (GameObject.Find("Music(Clone)"))
@@ -214,7 +214,7 @@ GameObject.Find("Canvas").GetComponent<UniversalControls>().EnableSteamButton();
 	// during the last steps.
 	Destroy(GetComponent<BoxCollider2D>());
 // The reverse of PlayMusic: up to 101 steps of +0.01, clamped at full volume by AudioSource.
-for (float i = 0; (i <= 100); i += 1)
+for (float i = 0; i <= 100; i += 1)
 {
 	if (GameObject.Find("Music(Clone)"))
 		GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume + 0.01f;
@@ -259,7 +259,7 @@ public virtual IEnumerator CompanionCinematic ()
 	// From here on, Update forces switchAllowed on each frame while this component exists.
 	spamSwitchAllowed = true;
 	Destroy(GetComponent<BoxCollider2D>());
-	for (float i = 0; (i <= 100); i += 1)
+	for (float i = 0; i <= 100; i += 1)
 	{
 		if (GameObject.Find("Music(Clone)"))
 			GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume + 0.01f;
@@ -290,7 +290,7 @@ public virtual IEnumerator SummonCinematic ()
 	GameObject.Find("Canvas").GetComponent<UniversalControls>().EnableSummonButton();
 	playingCinematic = false;
 	Destroy(GetComponent<BoxCollider2D>());
-	for (float i = 0; (i <= 100); i += 1)
+	for (float i = 0; i <= 100; i += 1)
 	{
 		if (GameObject.Find("Music(Clone)"))
 			GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume + 0.01f;
@@ -324,7 +324,7 @@ UniversalControls.steamAllowed = false;
 GameObject.Find("Canvas").GetComponent<UniversalControls>().DisableSteamButton();
 playingCinematic = false;
 	Destroy(GetComponent<BoxCollider2D>());
-for (float i = 0; (i <= 100); i += 1)
+for (float i = 0; i <= 100; i += 1)
 {
 	if (GameObject.Find("Music(Clone)"))
 		GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume + 0.01f;
@@ -358,7 +358,7 @@ public virtual IEnumerator RemoveCompanionCinematic ()
 	GameObject.Find("Canvas").GetComponent<UniversalControls>().DisableSwitchButton();
 	playingCinematic = false;
 	Destroy(GetComponent<BoxCollider2D>());
-	for (float i = 0; (i <= 100); i += 1)
+	for (float i = 0; i <= 100; i += 1)
 	{
 		if (GameObject.Find("Music(Clone)"))
 			GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume + 0.01f;
@@ -390,7 +390,7 @@ UniversalControls.summonAllowed = false;
 GameObject.Find("Canvas").GetComponent<UniversalControls>().DisableSummonButton();
 playingCinematic = false;
 	Destroy(GetComponent<BoxCollider2D>());
-for (float i = 0; (i <= 100); i += 1)
+for (float i = 0; i <= 100; i += 1)
 {
 	if (GameObject.Find("Music(Clone)"))
 		GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume = GameObject.Find("Music(Clone)").GetComponent<AudioSource>().volume + 0.01f;

@@ -72,13 +72,13 @@ public class Flipper : MonoBehaviour
 			if(c.gameObject.tag != "Player")
 			{
 				if(forceDirection == 0)
-				{c.gameObject.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,(40)),ForceMode2D.Impulse);}
+				{c.gameObject.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,40),ForceMode2D.Impulse);}
 				else if(forceDirection == 1)
-				{c.gameObject.GetComponent<Rigidbody2D>().AddForce(new Vector2((40),0),ForceMode2D.Impulse);}
+				{c.gameObject.GetComponent<Rigidbody2D>().AddForce(new Vector2(40,0),ForceMode2D.Impulse);}
 				else if(forceDirection == 2)
-				{c.gameObject.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-(40)),ForceMode2D.Impulse);}
+				{c.gameObject.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-40),ForceMode2D.Impulse);}
 				else if(forceDirection == 3)
-				{c.gameObject.GetComponent<Rigidbody2D>().AddForce(new Vector2(-(40),0),ForceMode2D.Impulse);}
+				{c.gameObject.GetComponent<Rigidbody2D>().AddForce(new Vector2(-40,0),ForceMode2D.Impulse);}
 			}
 			else
 			{
@@ -86,52 +86,52 @@ public class Flipper : MonoBehaviour
 				// the one that touched; any blob not found in Start makes this throw.
 				if(forceDirection == 0)
 				{
-					l0.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,(5)),ForceMode2D.Impulse);
-					l1.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,(5)),ForceMode2D.Impulse);
-					l2.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,(5)),ForceMode2D.Impulse);
-					l3.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,(5)),ForceMode2D.Impulse);
-					l4.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,(5)),ForceMode2D.Impulse);
-					l5.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,(5)),ForceMode2D.Impulse);
-					l6.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,(5)),ForceMode2D.Impulse);
-					l7.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,(5)),ForceMode2D.Impulse);
-					l8.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,(5)),ForceMode2D.Impulse);
+					l0.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,5),ForceMode2D.Impulse);
+					l1.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,5),ForceMode2D.Impulse);
+					l2.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,5),ForceMode2D.Impulse);
+					l3.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,5),ForceMode2D.Impulse);
+					l4.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,5),ForceMode2D.Impulse);
+					l5.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,5),ForceMode2D.Impulse);
+					l6.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,5),ForceMode2D.Impulse);
+					l7.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,5),ForceMode2D.Impulse);
+					l8.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,5),ForceMode2D.Impulse);
 
 				}
 				else if(forceDirection == 1)
 				{
-					l0.GetComponent<Rigidbody2D>().AddForce(new Vector2((5),0),ForceMode2D.Impulse);
-					l1.GetComponent<Rigidbody2D>().AddForce(new Vector2((5),0),ForceMode2D.Impulse);
-					l2.GetComponent<Rigidbody2D>().AddForce(new Vector2((5),0),ForceMode2D.Impulse);
-					l3.GetComponent<Rigidbody2D>().AddForce(new Vector2((5),0),ForceMode2D.Impulse);
-					l4.GetComponent<Rigidbody2D>().AddForce(new Vector2((5),0),ForceMode2D.Impulse);
-					l5.GetComponent<Rigidbody2D>().AddForce(new Vector2((5),0),ForceMode2D.Impulse);
-					l6.GetComponent<Rigidbody2D>().AddForce(new Vector2((5),0),ForceMode2D.Impulse);
-					l7.GetComponent<Rigidbody2D>().AddForce(new Vector2((5),0),ForceMode2D.Impulse);
-					l8.GetComponent<Rigidbody2D>().AddForce(new Vector2((5),0),ForceMode2D.Impulse);
+					l0.GetComponent<Rigidbody2D>().AddForce(new Vector2(5,0),ForceMode2D.Impulse);
+					l1.GetComponent<Rigidbody2D>().AddForce(new Vector2(5,0),ForceMode2D.Impulse);
+					l2.GetComponent<Rigidbody2D>().AddForce(new Vector2(5,0),ForceMode2D.Impulse);
+					l3.GetComponent<Rigidbody2D>().AddForce(new Vector2(5,0),ForceMode2D.Impulse);
+					l4.GetComponent<Rigidbody2D>().AddForce(new Vector2(5,0),ForceMode2D.Impulse);
+					l5.GetComponent<Rigidbody2D>().AddForce(new Vector2(5,0),ForceMode2D.Impulse);
+					l6.GetComponent<Rigidbody2D>().AddForce(new Vector2(5,0),ForceMode2D.Impulse);
+					l7.GetComponent<Rigidbody2D>().AddForce(new Vector2(5,0),ForceMode2D.Impulse);
+					l8.GetComponent<Rigidbody2D>().AddForce(new Vector2(5,0),ForceMode2D.Impulse);
 				}
 				else if(forceDirection == 2)
 				{
-					l0.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-(5)),ForceMode2D.Impulse);
-					l1.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-(5)),ForceMode2D.Impulse);
-					l2.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-(5)),ForceMode2D.Impulse);
-					l3.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-(5)),ForceMode2D.Impulse);
-					l4.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-(5)),ForceMode2D.Impulse);
-					l5.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-(5)),ForceMode2D.Impulse);
-					l6.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-(5)),ForceMode2D.Impulse);
-					l7.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-(5)),ForceMode2D.Impulse);
-					l8.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-(5)),ForceMode2D.Impulse);
+					l0.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-5),ForceMode2D.Impulse);
+					l1.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-5),ForceMode2D.Impulse);
+					l2.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-5),ForceMode2D.Impulse);
+					l3.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-5),ForceMode2D.Impulse);
+					l4.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-5),ForceMode2D.Impulse);
+					l5.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-5),ForceMode2D.Impulse);
+					l6.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-5),ForceMode2D.Impulse);
+					l7.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-5),ForceMode2D.Impulse);
+					l8.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-5),ForceMode2D.Impulse);
 				}
 				else if(forceDirection == 3)
 				{
-					l0.GetComponent<Rigidbody2D>().AddForce(new Vector2(-(5),0),ForceMode2D.Impulse);
-					l1.GetComponent<Rigidbody2D>().AddForce(new Vector2(-(5),0),ForceMode2D.Impulse);
-					l2.GetComponent<Rigidbody2D>().AddForce(new Vector2(-(5),0),ForceMode2D.Impulse);
-					l3.GetComponent<Rigidbody2D>().AddForce(new Vector2(-(5),0),ForceMode2D.Impulse);
-					l4.GetComponent<Rigidbody2D>().AddForce(new Vector2(-(5),0),ForceMode2D.Impulse);
-					l5.GetComponent<Rigidbody2D>().AddForce(new Vector2(-(5),0),ForceMode2D.Impulse);
-					l6.GetComponent<Rigidbody2D>().AddForce(new Vector2(-(5),0),ForceMode2D.Impulse);
-					l7.GetComponent<Rigidbody2D>().AddForce(new Vector2(-(5),0),ForceMode2D.Impulse);
-					l8.GetComponent<Rigidbody2D>().AddForce(new Vector2(-(5),0),ForceMode2D.Impulse);
+					l0.GetComponent<Rigidbody2D>().AddForce(new Vector2(-5,0),ForceMode2D.Impulse);
+					l1.GetComponent<Rigidbody2D>().AddForce(new Vector2(-5,0),ForceMode2D.Impulse);
+					l2.GetComponent<Rigidbody2D>().AddForce(new Vector2(-5,0),ForceMode2D.Impulse);
+					l3.GetComponent<Rigidbody2D>().AddForce(new Vector2(-5,0),ForceMode2D.Impulse);
+					l4.GetComponent<Rigidbody2D>().AddForce(new Vector2(-5,0),ForceMode2D.Impulse);
+					l5.GetComponent<Rigidbody2D>().AddForce(new Vector2(-5,0),ForceMode2D.Impulse);
+					l6.GetComponent<Rigidbody2D>().AddForce(new Vector2(-5,0),ForceMode2D.Impulse);
+					l7.GetComponent<Rigidbody2D>().AddForce(new Vector2(-5,0),ForceMode2D.Impulse);
+					l8.GetComponent<Rigidbody2D>().AddForce(new Vector2(-5,0),ForceMode2D.Impulse);
 				}
 			}
 

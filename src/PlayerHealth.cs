@@ -148,41 +148,41 @@ public class PlayerHealth : MonoBehaviour
 
 		// Any health at or below zero counts as death, so damage larger than the remaining health
 		// still ends up here.
-		if (!((health <= 0)))
+		if (!(health <= 0))
 		{
 			// The int overload of Random.Range excludes its upper bound, so this yields 1 to 5 and
 			// meow6 is left for the death sound.
 			i = Random.Range(1, 6);
 
 			//Plays the meow clip picked by the random number generator (RNG).
-			if ((i == 1))
+			if (i == 1)
 			{
 				this.GetComponent<AudioSource>().clip = this.meow1;
 				this.GetComponent<AudioSource>().Play();
 			}
-			else if ((i == 2))
+			else if (i == 2)
 			{
                 this.GetComponent<AudioSource>().clip = this.meow2;
                 this.GetComponent<AudioSource>().Play();
             }
-			else if ((i == 3))
+			else if (i == 3)
 			{
                 this.GetComponent<AudioSource>().clip = this.meow3;
                 this.GetComponent<AudioSource>().Play();
             }		
-			else if ((i == 4))
+			else if (i == 4)
 			{
                 this.GetComponent<AudioSource>().clip = this.meow4;
                 this.GetComponent<AudioSource>().Play();
             }
-			else if ((i == 5))
+			else if (i == 5)
 			{
                 this.GetComponent<AudioSource>().clip = this.meow5;
                 this.GetComponent<AudioSource>().Play();
             }
 			else
 			{
-				Debug.LogError(("The random number generator has fucked up. It has somehow managed to create the number: " + i + ". How? I have no fucking idea..."));
+				Debug.LogError("The random number generator has fucked up. It has somehow managed to create the number: " + i + ". How? I have no fucking idea...");
 			}
 
 			// Stays false until HitEffect finishes its five flashes, about 2 seconds at 0.2 s on
@@ -287,7 +287,7 @@ public class PlayerHealth : MonoBehaviour
 	public virtual IEnumerator Death()
 	{
 		//You have a checkpoint that works like Celeste where if you die in a level with an active checkpoint set, you respawn at the checkpoint, instead of restarting the whole level.
-		if ((PlayerPrefs.GetInt("CheckPointGet") == 1))
+		if (PlayerPrefs.GetInt("CheckPointGet") == 1)
 		{
 			// The key can be set while this scene has no "Checkpoint" object, which sends play to
 			// the restart branch below.

@@ -22,7 +22,7 @@ public class PlayerJump : MonoBehaviour
 	{
 		// Reassigns the static to its current starting value, so this has no effect unless
 		// jumpForce was changed elsewhere first.
-		if ((Application.isMobilePlatform && (this.gameObject.name == "Liquid 0")))
+		if (Application.isMobilePlatform && this.gameObject.name == "Liquid 0")
 		{
 			jumpForce = 0.14f;
 		}
@@ -33,7 +33,7 @@ public class PlayerJump : MonoBehaviour
 	{
 		// Every instance runs this, so with n parts climbing at once the whole body gets n
 		// impulses per step.
-		if ((this.climbAllowed && this.climbing))
+		if (this.climbAllowed && this.climbing)
 		{
 			GameObject.Find("Liquid 0").GetComponent<Rigidbody2D>().AddForce(new Vector2(0, climbForce), ForceMode2D.Impulse);
 
@@ -58,7 +58,7 @@ public class PlayerJump : MonoBehaviour
 	public virtual void Jump()
 	{
 		//Jump sound effect- should be played by Liquid 0.
-		if (((this.gameObject.name == "Liquid 0")))
+		if (this.gameObject.name == "Liquid 0")
 		{
 			//Random sound variation for jumping should be played by Liquid 0.
 			// A pitch from 1.2 to 3 makes each jump sound a little different.

@@ -96,7 +96,7 @@ public class UniversalControls : MonoBehaviour {
 			GameObject.Find("Companion Time").GetComponent<UnityEngine.UI.Text>().color = timeColor;
 		}
 
-		(GameObject.Find ("Pause Screen").GetComponent<RectTransform>()).localScale = Vector3.zero;
+		GameObject.Find ("Pause Screen").GetComponent<RectTransform>().localScale = Vector3.zero;
 
 	}
 
@@ -871,7 +871,7 @@ public class UniversalControls : MonoBehaviour {
 		// The paused flag makes repeated presses harmless.
 		if (!paused) {
 			Time.timeScale = 0;
-			(GameObject.Find ("Pause Screen").GetComponent<RectTransform>()).localScale = Vector3.one;
+			GameObject.Find ("Pause Screen").GetComponent<RectTransform>().localScale = Vector3.one;
 			// Music is looked up by its clone name. A missing music object only logs a warning.
 			if (GameObject.Find ("Music(Clone)")) {
 				GameObject.Find ("Music(Clone)").GetComponent<AudioSource> ().Pause ();
@@ -886,7 +886,7 @@ public class UniversalControls : MonoBehaviour {
 		if (paused) {
 			// Restores normal time and hides the pause screen again by scaling it to zero.
 			Time.timeScale = 1;
-			(GameObject.Find ("Pause Screen").GetComponent<RectTransform>()).localScale = Vector3.zero;
+			GameObject.Find ("Pause Screen").GetComponent<RectTransform>().localScale = Vector3.zero;
 			if (GameObject.Find ("Music(Clone)")) {
 				GameObject.Find ("Music(Clone)").GetComponent<AudioSource> ().Play ();
 			} else {
@@ -903,7 +903,7 @@ public class UniversalControls : MonoBehaviour {
 	public void ExitButton() {
 		if (paused) {
 			Time.timeScale = 1;
-			(GameObject.Find ("Pause Screen").GetComponent<RectTransform>()).localScale = Vector3.zero;
+			GameObject.Find ("Pause Screen").GetComponent<RectTransform>().localScale = Vector3.zero;
 			if (GameObject.Find ("Music(Clone)")) {
 
 			} else {
